@@ -38,9 +38,9 @@ public class PlayerController : MonoBehaviour
             // Deactivating the marker keeps a second touch from starting another load during the
             // transition.
             other.gameObject.SetActive(false);
-            string ht = other.gameObject.GetComponent<FinishScript>().nextSceneName;
-            Debug.Log("All is good:" + ht);
-            loader.LoadLevel(ht);
+            string nextSceneName = other.gameObject.GetComponent<FinishScript>().nextSceneName;
+            Debug.Log("All is good:" + nextSceneName);
+            loader.LoadLevel(nextSceneName);
         }
     }
     private void OnMove(InputValue movementValue)
